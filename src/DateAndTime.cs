@@ -32,7 +32,7 @@ namespace BranoTor {
                     value.Minute != 0 ||
                     value.Second != 0 ||
                     value.Millisecond != 0) {
-                    throw new ApplicationException("Date value contains a date component which is not permitted.");
+                    throw new ApplicationException("Date value contains a time component which is not permitted.");
                 }
                 _date = value;
             }
@@ -42,9 +42,9 @@ namespace BranoTor {
             get { return _time; }
             set {
                 var d = new DateTime(value.Year, value.Month, value.Day);
-                // Throws only when year, month and day all differ from 0001-01-01, so a time on
-                // 0001-03-05 passes because the year matches.
-                if (d.Year != DateTime.MinValue.Year && d.Month != DateTime.MinValue.Month && d.Day != DateTime.MinValue.Day) {
+                // Throws when any of year, month and day differs from 0001-01-01, so only a bare
+                // time of day is taken.
+                if (d.Year != DateTime.MinValue.Year || d.Month != DateTime.MinValue.Month || d.Day != DateTime.MinValue.Day) {
                     throw new ApplicationException("Time value contains a date component which is not permitted.");
                 }
                 _time = value;
@@ -92,9 +92,9 @@ namespace BranoTor {
             get { return _valueUTC; }
             set {
                 var d = new DateTime(value.Year, value.Month, value.Day);
-                // Uses the same all-three-differ test as DateAndTime, so a value that shares any
-                // one date part with 0001-01-01 is accepted.
-                if (d.Year != DateTime.MinValue.Year && d.Month != DateTime.MinValue.Month && d.Day != DateTime.MinValue.Day) {
+                // Uses the same test as DateAndTime, so a value whose date part differs from
+                // 0001-01-01 in any one part is refused.
+                if (d.Year != DateTime.MinValue.Year || d.Month != DateTime.MinValue.Month || d.Day != DateTime.MinValue.Day) {
                     throw new ApplicationException("Time value contains a date component which is not permitted.");
                 }
                 _valueUTC = value;

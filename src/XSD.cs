@@ -475,9 +475,7 @@ namespace BranoTor {
                     (value.Second != 0) ||
                     (value.Millisecond != 0))
                 {
-                    // The message says "date component", but the check is on the time-of-day
-                    // fields.
-                    throw new System.ApplicationException("Date value contains a date component which is not permitted.");
+                    throw new System.ApplicationException("Date value contains a time component which is not permitted.");
                 }
                 this.valueField = value;
             }
@@ -1151,7 +1149,7 @@ namespace BranoTor {
                 if (((value.Hour != 0) 
                             || ((value.Minute != 0) 
                             || ((value.Second != 0) || (value.Millisecond != 0))))) {
-                    throw new System.ApplicationException("Date value contains a date component which is not permitted.");
+                    throw new System.ApplicationException("Date value contains a time component which is not permitted.");
                 }
                 // .Date strips those leftover sub-millisecond ticks, so the stored value is always
                 // exactly midnight.
