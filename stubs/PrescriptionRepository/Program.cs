@@ -68,9 +68,9 @@ namespace BranoTor.Stubs
                 Console.WriteLine(messageType + " " + requestID + ": OK " + payloadType.Name);
                 return response.ResponseXML;
             }
-            catch (Exception ex) when (ex is XmlException || ex is NullReferenceException || ex is FormatException)
+            catch (Exception ex)
             {
-                return Error("request is not a REQUEST with a HEADER: " + ex.Message);
+                return Error("cannot read the REQUEST: " + ex.Message);
             }
         }
 
