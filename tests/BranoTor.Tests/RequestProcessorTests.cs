@@ -16,7 +16,6 @@ namespace BranoTor.Tests
             processor.MessageRequest.Header.RequestID = requestID;
             processor.MessageRequest.Header.MessageType = 101;
             processor.MessageRequest.Header.MessageVersion = "1.0";
-            processor.MessageRequest.Header.ProductCode = "Test_Repository";
 
             Message101RequestPayload payload = new Message101RequestPayload();
             payload.Prescription.SubjectOfCare.IHI = "8003608000000000";
