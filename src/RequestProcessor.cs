@@ -227,8 +227,8 @@ namespace BranoTor
         }
 
         /// <summary>
-        /// Deserializes a RESPONSE, resolving the payload type from its xsi:type name. Returns a
-        /// plain Object when /RESPONSE/PAYLOAD is absent.
+        /// Deserializes a RESPONSE, resolving the payload type from its xsi:type name; without
+        /// /RESPONSE/PAYLOAD the payload stays a base IPayload.
         /// </summary>
         public Object GetObjectFromXML(string xmlResult)
         {
@@ -262,19 +262,19 @@ namespace BranoTor
                     responseMessage.ExtraTypeList.Add((Activator.CreateInstance(findType) as IPayload).GetType());
 
                 }
+            }
 
-                try
+            try
+            {
+                XmlSerializer serializer = new XmlSerializer(responseMessage.GetType(), responseMessage.ExtraType);
+                using (TextReader reader = new StringReader(xmlResult))
                 {
-                    XmlSerializer serializer = new XmlSerializer(responseMessage.GetType(), responseMessage.ExtraType);
-                    using (TextReader reader = new StringReader(xmlResult))
-                    {
-                        obj = (ResponseMessage)serializer.Deserialize(reader);
-                    }
+                    obj = (ResponseMessage)serializer.Deserialize(reader);
                 }
-                catch (Exception ex)
-                {
-                    throw ex;
-                }
+            }
+            catch (Exception ex)
+            {
+                throw ex;
             }
 
 

@@ -93,7 +93,7 @@ namespace BranoTor.Tests
         }
 
         [Fact]
-        public void GetObjectFromXML_GivesEveryPayloadAsItsOwnType_AndPlainObjectWithoutPayload()
+        public void GetObjectFromXML_GivesEveryPayloadAsItsOwnType_AndTheHeaderWithoutPayload()
         {
             Type[] payloadTypes = typeof(IPayload).Assembly.GetTypes().Where(t => t.IsSubclassOf(typeof(IPayload))).ToArray();
             Assert.NotEmpty(payloadTypes);
@@ -106,8 +106,8 @@ namespace BranoTor.Tests
                 Assert.IsType(payloadType, result.Payload);
             }
 
-            object plain = new RequestProcessor().GetObjectFromXML("<RESPONSE><HEADER><MESSAGETYPE>101</MESSAGETYPE></HEADER></RESPONSE>");
-            Assert.Equal(typeof(object), plain.GetType());
+            object headerOnly = new RequestProcessor().GetObjectFromXML("<RESPONSE><HEADER><MESSAGETYPE>101</MESSAGETYPE></HEADER></RESPONSE>");
+            Assert.Equal(101, Assert.IsType<ResponseMessage>(headerOnly).Header.MessageType);
         }
     }
 }
