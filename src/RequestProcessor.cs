@@ -214,7 +214,7 @@ namespace BranoTor
 
             // ExtraType supplies the concrete payload types so XmlSerializer accepts the derived
             // payload in place of IPayload.
-            XmlSerializer serializer = new XmlSerializer(this.MessageRequest.GetType(), this.MessageRequest.ExtraType);
+            XmlSerializer serializer = XmlSerializerCache.Get(this.MessageRequest.GetType(), this.MessageRequest.ExtraType);
 
             using(Utf8StringWriter writer = new Utf8StringWriter())
             {
@@ -266,7 +266,7 @@ namespace BranoTor
 
             try
             {
-                XmlSerializer serializer = new XmlSerializer(responseMessage.GetType(), responseMessage.ExtraType);
+                XmlSerializer serializer = XmlSerializerCache.Get(responseMessage.GetType(), responseMessage.ExtraType);
                 using (TextReader reader = new StringReader(xmlResult))
                 {
                     obj = (ResponseMessage)serializer.Deserialize(reader);

@@ -75,7 +75,7 @@ namespace BranoTor {
 
             // ExtraType supplies the concrete payload types; without them serializing a derived
             // payload fails.
-            XmlSerializer ser = new XmlSerializer(this.MessageResponse.GetType(), this.MessageResponse.ExtraType);
+            XmlSerializer ser = XmlSerializerCache.Get(this.MessageResponse.GetType(), this.MessageResponse.ExtraType);
 
             using (Utf8StringWriter writer = new Utf8StringWriter())
             {

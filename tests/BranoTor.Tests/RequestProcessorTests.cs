@@ -109,5 +109,41 @@ namespace BranoTor.Tests
             object headerOnly = new RequestProcessor().GetObjectFromXML("<RESPONSE><HEADER><MESSAGETYPE>101</MESSAGETYPE></HEADER></RESPONSE>");
             Assert.Equal(101, Assert.IsType<ResponseMessage>(headerOnly).Header.MessageType);
         }
+
+        [Fact]
+        public void RequestXML_ResponseXML_AndGetObjectFromXML_BuildEachSerializerOnce()
+        {
+            RequestProcessor request = NewPrescriptionRequest(Guid.NewGuid());
+            ResponseProcessor response = new ResponseProcessor();
+            response.MessageResponse.Payload = new Message101ResponsePayload();
+            Action serializeAll = () =>
+            {
+                string requestXML = request.RequestXML;
+                new RequestProcessor().GetObjectFromXML(response.ResponseXML);
+            };
+            serializeAll();
+
+            int threadID = Environment.CurrentManagedThreadId;
+            int generated = 0;
+            AssemblyLoadEventHandler count = (sender, e) =>
+            {
+                if (e.LoadedAssembly.IsDynamic && Environment.CurrentManagedThreadId == threadID)
+                {
+                    generated++;
+                }
+            };
+            AppDomain.CurrentDomain.AssemblyLoad += count;
+            try
+            {
+                serializeAll();
+                request.MessageRequest.Payload = request.MessageRequest.Payload;
+                serializeAll();
+            }
+            finally
+            {
+                AppDomain.CurrentDomain.AssemblyLoad -= count;
+            }
+            Assert.Equal(0, generated);
+        }
     }
 }
