@@ -39,8 +39,8 @@ namespace BranoTor
         public string ResponseXML { get { return _responseXML; } }
 
         /// <summary>
-        /// Sends the request terminated by &lt;EOF&gt; and reads until &lt;EOF&gt; arrives or 120
-        /// seconds pass. Returns null if nothing was received.
+        /// Sends the request terminated by &lt;EOF&gt; and reads until &lt;EOF&gt; arrives, the server
+        /// closes, a read fails or 120 seconds pass. Returns null if nothing was received.
         /// </summary>
         public ResponseMessage Send(string SocketServerAddress, int port)
         {
@@ -67,15 +67,18 @@ namespace BranoTor
                     }
                 }
                 this.socketClient.Connect(ipEndPoint);
-                // Encoded as ASCII although the XML declares utf-8, so non-ASCII characters are
-                // sent as '?'.
-                byte[] myWriteBuffer = Encoding.ASCII.GetBytes(requestString);
+                this.socketClient.ReceiveTimeout = 120000;
+                // Encoded as UTF-8, as the XML declares.
+                byte[] myWriteBuffer = Encoding.UTF8.GetBytes(requestString);
 
                 this.serverStream = this.socketClient.GetStream();
                 this.serverStream.Write(myWriteBuffer, 0, myWriteBuffer.Length);
                 this.serverStream.Flush();
 
                 byte[] myReadBuffer = new byte[1024];
+                // Keeps a character whose bytes are split between two reads whole.
+                Decoder decoder = Encoding.UTF8.GetDecoder();
+                char[] myReadChars = new char[Encoding.UTF8.GetMaxCharCount(myReadBuffer.Length)];
                 string myCompleteMessage = String.Empty;
                 int numberOfBytesRead = 0;
 
@@ -91,18 +94,23 @@ namespace BranoTor
                     {
                         try
                         {
-                            // Blocks until data arrives; a zero-byte read means the peer closed,
-                            // and the loop then spins until the timeout.
+                            // Blocks until data arrives or the receive timeout passes; a zero-byte
+                            // read means the peer closed, and ends the loop.
                             numberOfBytesRead = this.serverStream.Read(myReadBuffer, 0, myReadBuffer.Length);
+                            if (numberOfBytesRead == 0)
+                            {
+                                isNotTimeout = false;
+                            }
 
                         }
                         catch {
-                            isNotTimeout = true;
+                            // A failed or timed-out read ends the loop with what was received.
+                            numberOfBytesRead = 0;
+                            isNotTimeout = false;
                         }
 
-                        // After a failed read numberOfBytesRead still holds the previous count, so
-                        // the previous chunk is appended again.
-                        myCompleteMessage = Encoding.ASCII.GetString(myReadBuffer, 0, numberOfBytesRead);
+                        int numberOfCharsRead = decoder.GetChars(myReadBuffer, 0, numberOfBytesRead, myReadChars, 0);
+                        myCompleteMessage = new string(myReadChars, 0, numberOfCharsRead);
                         buffers.Append(myCompleteMessage);
                         if (buffers.ToString().Contains("<EOF>"))
                         {
@@ -111,8 +119,7 @@ namespace BranoTor
 
                     }
 
-                    // Checked only between reads, so a blocking Read can hold the loop past 120
-                    // seconds.
+                    // Checked between reads; a single Read waits at most the receive timeout.
                     if (DateTime.Now.Subtract(startTime).TotalSeconds >= 120)
                     {
                         isNotTimeout = false;
@@ -158,6 +165,10 @@ namespace BranoTor
                 {
                     throw new ApplicationException("Unexpected exception.", ex);
                 }
+            }
+            finally
+            {
+                this.socketClient.Close();
             }
         }
 

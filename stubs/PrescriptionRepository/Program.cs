@@ -22,7 +22,7 @@ namespace BranoTor.Stubs
                 using (NetworkStream stream = client.GetStream())
                 {
                     string reply = Answer(ReadUntilEOF(stream));
-                    byte[] buffer = Encoding.ASCII.GetBytes(reply + "<EOF>");
+                    byte[] buffer = Encoding.UTF8.GetBytes(reply + "<EOF>");
                     stream.Write(buffer, 0, buffer.Length);
                 }
             }
@@ -36,7 +36,7 @@ namespace BranoTor.Stubs
             int count;
             while (!received.ToString().Contains("<EOF>") && (count = stream.Read(buffer, 0, buffer.Length)) > 0)
             {
-                received.Append(Encoding.ASCII.GetString(buffer, 0, count));
+                received.Append(Encoding.UTF8.GetString(buffer, 0, count));
             }
             return received.ToString().Replace("<EOF>", "");
         }
