@@ -10,6 +10,8 @@ namespace BranoTor {
     /// </summary>
     public class ResponseProcessor {
         #region private vars
+        private static object _fileNameLock = new object();
+        private static long _lastFileNameTicks;
         private ResponseMessage _MessageResponse = new ResponseMessage();
         private int _MessageType;
         private string _XML = string.Empty;
@@ -64,9 +66,14 @@ namespace BranoTor {
 
         private string GenerateNewResponseFilename() {
             string requestPrefix = "RES";
-            // Names are RES_ plus the current tick count, e.g. RES_635000000000000000.xml; two
-            // saves within the same tick produce the same name and the second overwrites.
-            return string.Format("{0}_{1}.xml", requestPrefix, DateTime.Now.Ticks.ToString());
+            // Names are RES_ plus the current tick count, e.g. RES_635000000000000000.xml; a save
+            // within the tick of the one before takes the next tick, so no name repeats.
+            long ticks;
+            lock (_fileNameLock) {
+                _lastFileNameTicks = Math.Max(DateTime.Now.Ticks, _lastFileNameTicks + 1);
+                ticks = _lastFileNameTicks;
+            }
+            return string.Format("{0}_{1}.xml", requestPrefix, ticks.ToString());
         }
        
 
