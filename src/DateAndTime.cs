@@ -41,10 +41,9 @@ namespace BranoTor {
         public DateTime UTCTime {
             get { return _time; }
             set {
-                var d = new DateTime(value.Year, value.Month, value.Day);
                 // Throws when any of year, month and day differs from 0001-01-01, so only a bare
                 // time of day is taken.
-                if (d.Year != DateTime.MinValue.Year || d.Month != DateTime.MinValue.Month || d.Day != DateTime.MinValue.Day) {
+                if (value.Year != DateTime.MinValue.Year || value.Month != DateTime.MinValue.Month || value.Day != DateTime.MinValue.Day) {
                     throw new ApplicationException("Time value contains a date component which is not permitted.");
                 }
                 _time = value;
@@ -91,10 +90,9 @@ namespace BranoTor {
         public DateTime UTCTime {
             get { return _valueUTC; }
             set {
-                var d = new DateTime(value.Year, value.Month, value.Day);
                 // Uses the same test as DateAndTime, so a value whose date part differs from
                 // 0001-01-01 in any one part is refused.
-                if (d.Year != DateTime.MinValue.Year || d.Month != DateTime.MinValue.Month || d.Day != DateTime.MinValue.Day) {
+                if (value.Year != DateTime.MinValue.Year || value.Month != DateTime.MinValue.Month || value.Day != DateTime.MinValue.Day) {
                     throw new ApplicationException("Time value contains a date component which is not permitted.");
                 }
                 _valueUTC = value;

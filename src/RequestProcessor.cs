@@ -51,9 +51,7 @@ namespace BranoTor
                 // The server delimits messages with the literal <EOF> marker in both directions.
                 string requestString = this.RequestXML + "<EOF>";
 
-                System.Net.IPHostEntry ipHostEntry = null;
-
-                ipHostEntry = System.Net.Dns.GetHostEntry(SocketServerAddress);
+                System.Net.IPHostEntry ipHostEntry = System.Net.Dns.GetHostEntry(SocketServerAddress);
 
                 System.Net.IPEndPoint ipEndPoint = null;
                 // Only the first IPv4 address is used; if none exists ipEndPoint stays null and
@@ -231,7 +229,6 @@ namespace BranoTor
             {
                 serializer.Serialize(writer, this.MessageRequest, this.GetSerializerNamespace());
                 xmlInPlainText = writer.ToString();
-                XmlDocument xmlExportDoc = new XmlDocument();
             }
 
             return xmlInPlainText;
@@ -243,7 +240,7 @@ namespace BranoTor
         /// </summary>
         public Object GetObjectFromXML(string xmlResult)
         {
-            Object obj = new Object();
+            Object obj;
 
             ResponseMessage responseMessage = new ResponseMessage();
             XmlDocument xmlImportDoc = new XmlDocument();
@@ -280,7 +277,7 @@ namespace BranoTor
                 XmlSerializer serializer = XmlSerializerCache.Get(responseMessage.GetType(), responseMessage.ExtraType);
                 using (TextReader reader = new StringReader(xmlResult))
                 {
-                    obj = (ResponseMessage)serializer.Deserialize(reader);
+                    obj = serializer.Deserialize(reader);
                 }
             }
             catch (Exception ex)
@@ -303,7 +300,7 @@ namespace BranoTor
             {
                 this.serverStream = this.socketClient.GetStream();
                 int buffSize = 0;
-                byte[] inStream = new byte[2147483647]; //Set this to receive all
+                byte[] inStream = new byte[int.MaxValue]; //Set this to receive all
                 buffSize = this.socketClient.ReceiveBufferSize;
                 this.serverStream.Read(inStream, 0, buffSize);
                 this.serverData = System.Text.Encoding.ASCII.GetString(inStream);
