@@ -8,9 +8,9 @@ namespace BranoTor
     /// </summary>
     public class DocumentSetDispenseRecords
     {
-        private List<DispenseRecord> _discRecords = new List<DispenseRecord>();
+        private List<DispenseRecord> _dispenseRecords = new List<DispenseRecord>();
 
         [XmlElement("DISPENSERECORD")]
-        public List<DispenseRecord> DispenseRecords { get { return _discRecords; } set { _discRecords = value; } }
+        public List<DispenseRecord> DispenseRecords { get { return _dispenseRecords; } set { _dispenseRecords = value; } }
     }
 }

@@ -81,11 +81,11 @@ namespace BranoTor
                 int numberOfBytesRead = 0;
 
                 DateTime startTime = DateTime.Now;
-                bool isNotTimeout = true;
+                bool keepReading = true;
                 ResponseMessage result = null;
 
                 StringBuilder buffers = new StringBuilder();
-                while (isNotTimeout)
+                while (keepReading)
                 {
 
                     if (this.socketClient.Connected)
@@ -97,14 +97,14 @@ namespace BranoTor
                             numberOfBytesRead = this.serverStream.Read(myReadBuffer, 0, myReadBuffer.Length);
                             if (numberOfBytesRead == 0)
                             {
-                                isNotTimeout = false;
+                                keepReading = false;
                             }
 
                         }
                         catch {
                             // A failed or timed-out read ends the loop with what was received.
                             numberOfBytesRead = 0;
-                            isNotTimeout = false;
+                            keepReading = false;
                         }
 
                         int numberOfCharsRead = decoder.GetChars(myReadBuffer, 0, numberOfBytesRead, myReadChars, 0);
@@ -112,7 +112,7 @@ namespace BranoTor
                         buffers.Append(myCompleteMessage);
                         if (buffers.ToString().Contains("<EOF>"))
                         {
-                            isNotTimeout = false;
+                            keepReading = false;
                         }
 
                     }
@@ -120,7 +120,7 @@ namespace BranoTor
                     // Checked between reads; a single Read waits at most the receive timeout.
                     if (DateTime.Now.Subtract(startTime).TotalSeconds >= 120)
                     {
-                        isNotTimeout = false;
+                        keepReading = false;
                     }
                 }
 

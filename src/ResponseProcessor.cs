@@ -65,7 +65,7 @@ namespace BranoTor {
         }
 
         private string GenerateNewResponseFilename() {
-            string requestPrefix = "RES";
+            string prefix = "RES";
             // Names are RES_ plus the current tick count, e.g. RES_635000000000000000.xml; a save
             // within the tick of the one before takes the next tick, so no name repeats.
             long ticks;
@@ -73,7 +73,7 @@ namespace BranoTor {
                 _lastFileNameTicks = Math.Max(DateTime.Now.Ticks, _lastFileNameTicks + 1);
                 ticks = _lastFileNameTicks;
             }
-            return string.Format("{0}_{1}.xml", requestPrefix, ticks.ToString());
+            return string.Format("{0}_{1}.xml", prefix, ticks.ToString());
         }
        
 

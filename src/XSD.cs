@@ -53,7 +53,7 @@ namespace BranoTor {
         /// An unset value serializes as Guid.Empty, so callers must assign an identifier before
         /// sending.
         /// </summary>
-        private System.Guid dispenseRecordFields;
+        private System.Guid dispenseRecordIdentifierField;
         
         private DispenseRecordFirstDispense firstDispenseField = new DispenseRecordFirstDispense();
         
@@ -109,10 +109,10 @@ namespace BranoTor {
         [System.Xml.Serialization.XmlElementAttribute("DISPENSERECORDIDENTIFIER")]
         public System.Guid DispenseRecordIdentifier {
             get {
-                return this.dispenseRecordFields;
+                return this.dispenseRecordIdentifierField;
             }
             set {
-                this.dispenseRecordFields = value;
+                this.dispenseRecordIdentifierField = value;
             }
         }
 
